@@ -1,6 +1,9 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Management;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Windows.Forms;
 using RichTextBoxExLib;
 using SearchTreeLib;
@@ -978,6 +981,94 @@ namespace CT2013Z1
     		set {
     			_ToolTipBunrui = value;
     		}
+    	}
+
+    	/// <summary>
+    	/// Selects, and scrolls to the top, the first listed entry whose reading sorts at or after
+    	/// kana by ordinal comparison, so カ also finds ガ. Where none does, the selection stays.
+    	/// </summary>
+    	private void SakuinJump(string kana) {
+    		for (int i = 0; i < lboxJKSakuin.Items.Count; i++) {
+    			if (string.CompareOrdinal(((JKSakuin)lboxJKSakuin.Items[i]).Yomi, kana) >= 0) {
+    				lboxJKSakuin.SelectedIndex = i;
+    				lboxJKSakuin.TopIndex = i;
+    				return;
+    			}
+    		}
+    	}
+    	private void btnSakuinA_Click(object sender, EventArgs e) { SakuinJump("ア"); }
+    	private void btnSakuinI_Click(object sender, EventArgs e) { SakuinJump("イ"); }
+    	private void btnSakuinU_Click(object sender, EventArgs e) { SakuinJump("ウ"); }
+    	private void btnSakuinE_Click(object sender, EventArgs e) { SakuinJump("エ"); }
+    	private void btnSakuinO_Click(object sender, EventArgs e) { SakuinJump("オ"); }
+    	private void btnSakuinKa_Click(object sender, EventArgs e) { SakuinJump("カ"); }
+    	private void btnSakuinKi_Click(object sender, EventArgs e) { SakuinJump("キ"); }
+    	private void btnSakuinKu_Click(object sender, EventArgs e) { SakuinJump("ク"); }
+    	private void btnSakuinKe_Click(object sender, EventArgs e) { SakuinJump("ケ"); }
+    	private void btnSakuinKo_Click(object sender, EventArgs e) { SakuinJump("コ"); }
+    	private void btnSakuinSa_Click(object sender, EventArgs e) { SakuinJump("サ"); }
+    	private void btnSakuinSi_Click(object sender, EventArgs e) { SakuinJump("シ"); }
+    	private void btnSakuinSu_Click(object sender, EventArgs e) { SakuinJump("ス"); }
+    	private void btnSakuinSe_Click(object sender, EventArgs e) { SakuinJump("セ"); }
+    	private void btnSakuinSo_Click(object sender, EventArgs e) { SakuinJump("ソ"); }
+    	private void btnSakuinTa_Click(object sender, EventArgs e) { SakuinJump("タ"); }
+    	private void btnSakuinTi_Click(object sender, EventArgs e) { SakuinJump("チ"); }
+    	private void btnSakuinTu_Click(object sender, EventArgs e) { SakuinJump("ツ"); }
+    	private void btnSakuinTe_Click(object sender, EventArgs e) { SakuinJump("テ"); }
+    	private void btnSakuinTo_Click(object sender, EventArgs e) { SakuinJump("ト"); }
+    	private void btnSakuinNa_Click(object sender, EventArgs e) { SakuinJump("ナ"); }
+    	private void btnSakuinNi_Click(object sender, EventArgs e) { SakuinJump("ニ"); }
+    	private void btnSakuinNu_Click(object sender, EventArgs e) { SakuinJump("ヌ"); }
+    	private void btnSakuinNe_Click(object sender, EventArgs e) { SakuinJump("ネ"); }
+    	private void btnSakuinNo_Click(object sender, EventArgs e) { SakuinJump("ノ"); }
+    	private void btnSakuinHa_Click(object sender, EventArgs e) { SakuinJump("ハ"); }
+    	private void btnSakuinHi_Click(object sender, EventArgs e) { SakuinJump("ヒ"); }
+    	private void btnSakuinHu_Click(object sender, EventArgs e) { SakuinJump("フ"); }
+    	private void btnSakuinHe_Click(object sender, EventArgs e) { SakuinJump("ヘ"); }
+    	private void btnSakuinHo_Click(object sender, EventArgs e) { SakuinJump("ホ"); }
+    	private void btnSakuinMa_Click(object sender, EventArgs e) { SakuinJump("マ"); }
+    	private void btnSakuinMi_Click(object sender, EventArgs e) { SakuinJump("ミ"); }
+    	private void btnSakuinMu_Click(object sender, EventArgs e) { SakuinJump("ム"); }
+    	private void btnSakuinMe_Click(object sender, EventArgs e) { SakuinJump("メ"); }
+    	private void btnSakuinMo_Click(object sender, EventArgs e) { SakuinJump("モ"); }
+    	private void btnSakuinYa_Click(object sender, EventArgs e) { SakuinJump("ヤ"); }
+    	private void btnSakuinYu_Click(object sender, EventArgs e) { SakuinJump("ユ"); }
+    	private void btnSakuinYo_Click(object sender, EventArgs e) { SakuinJump("ヨ"); }
+    	private void btnSakuinRa_Click(object sender, EventArgs e) { SakuinJump("ラ"); }
+    	private void btnSakuinRi_Click(object sender, EventArgs e) { SakuinJump("リ"); }
+    	private void btnSakuinRu_Click(object sender, EventArgs e) { SakuinJump("ル"); }
+    	private void btnSakuinRe_Click(object sender, EventArgs e) { SakuinJump("レ"); }
+    	private void btnSakuinRo_Click(object sender, EventArgs e) { SakuinJump("ロ"); }
+    	private void btnSakuinWa_Click(object sender, EventArgs e) { SakuinJump("ワ"); }
+    	private void btnSakuinWo_Click(object sender, EventArgs e) { SakuinJump("ヲ"); }
+    	private void btnSakuinWn_Click(object sender, EventArgs e) { SakuinJump("ン"); }
+
+    	/// <summary>
+    	/// Lists the entries of JKSakuin.txt whose codes at levels 1 to 5 start with the trimmed
+    	/// txtBunruiN1 to N5 (a blank field sets no condition), only those of 2013 while
+    	/// chkJKNendo2013 is checked, sorted by reading.
+    	/// </summary>
+    	private void btnJKSakuinExec_Click(object sender, EventArgs e) {
+    		string[] jouken = { txtBunruiN1.Text.Trim(), txtBunruiN2.Text.Trim(), txtBunruiN3.Text.Trim(), txtBunruiN4.Text.Trim(), txtBunruiN5.Text.Trim() };
+    		string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JKSakuin.txt");
+    		lboxJKSakuin.Items.Clear();
+    		lboxJKSakuin.Items.AddRange(File.ReadAllLines(path, Encoding.UTF8).Select(gyou => new JKSakuin(gyou))
+    			.Where(sakuin => (!chkJKNendo2013.Checked || sakuin.Nendo == "2013")
+    				&& Enumerable.Range(0, 5).All(i => sakuin.Bunrui[i].StartsWith(jouken[i], StringComparison.Ordinal)))
+    			.OrderBy(sakuin => sakuin.Yomi, StringComparer.Ordinal).ToArray());
+    	}
+
+    	/// <summary>
+    	/// Draws one entry: its term with its codes after it on one line.
+    	/// </summary>
+    	private void lboxJKSakuin_DrawItem(object sender, DrawItemEventArgs e) {
+    		if (e.Index < 0) {
+    			return;
+    		}
+    		JKSakuin sakuin = (JKSakuin)lboxJKSakuin.Items[e.Index];
+    		e.DrawBackground();
+    		TextRenderer.DrawText(e.Graphics, sakuin.Koumoku + "  " + string.Join(" ", sakuin.Bunrui).TrimEnd(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+    		e.DrawFocusRectangle();
     	}
     }
 }
