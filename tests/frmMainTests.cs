@@ -1,5 +1,4 @@
 using System.Linq;
-using CT2013Z1;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
